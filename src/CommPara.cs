@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;//要添加对用户界面相关的动态链接库的链接
 
 namespace BD45_CONF
@@ -26,7 +27,7 @@ namespace BD45_CONF
         /// <summary>
         /// The array length is fixed from TaskNumber at class init. "None" marks a free slot.
         /// </summary>
-        public static string[] TaskList = new string[TaskNumber];//存放需要完成的任务
+        public static string[] TaskList = Enumerable.Repeat("None", TaskNumber).ToArray();//存放需要完成的任务
 
         //任务列表维护函数，把完成的任务删除
         public static void TaskListUpdate(string task)
