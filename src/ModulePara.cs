@@ -153,19 +153,16 @@ namespace BD45_CONF
         /// </summary>
         public static bool DataCheck(string val, string type, short messageBox)
         {
-            Single ss = 0;
-            UInt16 us = 0;
-            byte b = 0;
             try
             {
                 // The converted values are discarded; only whether conversion throws matters. A
                 // null val converts to zero here rather than failing.
                 if (type == "Single")
-                    ss = Convert.ToSingle(val);
+                    Convert.ToSingle(val);
                 else if (type == "UInt16")
-                    us = Convert.ToUInt16(val);
+                    Convert.ToUInt16(val);
                 else if (type == "Byte")
-                    b = Convert.ToByte(val);
+                    Convert.ToByte(val);
             }
             catch
             {
