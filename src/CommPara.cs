@@ -37,13 +37,11 @@ namespace BD45_CONF
             // the last slot becomes free.
             if (task == "None")
             {
+                for (i = 0; i < TaskList.Length - 1; i++)
                 {
-                    for (i = 0; i < TaskList.Length - 1; i++)
-                    {
-                        TaskList[i] = TaskList[i + 1];
-                    }
-                    TaskList[TaskList.Length - 1] = "None";
+                    TaskList[i] = TaskList[i + 1];
                 }
+                TaskList[TaskList.Length - 1] = "None";
             }
             else
             {
